@@ -96,14 +96,15 @@ namespace Microsoft.SmallBasic.Library
         {
             var shape = Find(shapeName);
             var start = shape.Location;
+            double targetX = x.Number, targetY = y.Number, time = duration.Number;
             var clock = Stopwatch.StartNew();
             (shape.Tag as Timer)?.Dispose();
             var timer = new Timer { Interval = 20 };
             shape.Tag = timer;
             timer.Tick += (sender, e) =>
             {
-                var done = Math.Min(1, clock.ElapsedMilliseconds / duration.Number);
-                shape.Location = new Point((int)(start.X + (x.Number - start.X) * done), (int)(start.Y + (y.Number - start.Y) * done));
+                var done = Math.Min(1, clock.ElapsedMilliseconds / time);
+                shape.Location = new Point((int)(start.X + (targetX - start.X) * done), (int)(start.Y + (targetY - start.Y) * done));
                 if (done == 1)
                 {
                     timer.Dispose();
