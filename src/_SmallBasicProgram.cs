@@ -1,7 +1,3 @@
-using System.Runtime.CompilerServices;
-using Microsoft.SmallBasic.Library;
-using FC;
-
 internal sealed class _SmallBasicProgram
 {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
